@@ -107,4 +107,80 @@ namespace CoreConfig
         [System.ComponentModel.Description("через ESP")] throughESP = 1,
         [System.ComponentModel.Description("через SIM800")] throughSIM800 = 2
     }
+
+    /// <summary>
+    /// Explicit values 0..13, the range ConsistencyChecker.SensorTypeValid accepts; Unknown is the
+    /// default everywhere. The Description is the text shown in the lists of sensor types.
+    /// </summary>
+    public enum CoreSensorType
+    {
+        [System.ComponentModel.Description("Неизвестный")] Unknown = 0,
+        [System.ComponentModel.Description("Температура DS18B20")] DS18B20 = 1,
+        [System.ComponentModel.Description("Температура и влажность DHT")] DHT = 2,
+        [System.ComponentModel.Description("Температура и влажность Si7021")] Si7021 = 3,
+        [System.ComponentModel.Description("Освещённость BH1750")] BH1750 = 4,
+        [System.ComponentModel.Description("Часы DS3231")] DS3231 = 5,
+        [System.ComponentModel.Description("Температура часов DS3231")] DS3231Temperature = 6,
+        [System.ComponentModel.Description("Цифровой порт")] DigitalPortState = 7,
+        [System.ComponentModel.Description("Аналоговый порт")] AnalogPortState = 8,
+        [System.ComponentModel.Description("Динамический датчик")] UserDataSensor = 9,
+        [System.ComponentModel.Description("Термопара MAX6675")] MAX6675 = 10,
+        [System.ComponentModel.Description("Давление BMP180")] BMP180 = 11,
+        [System.ComponentModel.Description("Освещённость MAX44009")] MAX44009 = 12,
+        [System.ComponentModel.Description("Расстояние HC-SR04")] HCSR04 = 13
+    }
+
+    // тип данных, с которыми работает сенсор
+    public enum CoreDataType
+    {
+        UnknownType = 0,
+        Temperature,
+        Humidity,
+        Luminosity,
+        DateTime,
+        DigitalPort,
+        AnalogPort,
+        UserData,
+        Pressure,
+        Altitude,
+        Barometric,
+        Distance
+    }
+
+    // платы контроллера
+    public enum Boards
+    {
+        Due,
+        Mega,
+        Atmega328,
+        ESP
+    }
+
+    public enum I2CTypes
+    {
+        [System.ComponentModel.Description("Wire")] Wire = 0,
+        [System.ComponentModel.Description("Wire1")] Wire1 = 1
+    }
+
+    /// <summary>
+    /// Values are the bus addresses themselves, as in MAX44009Addresses.
+    /// </summary>
+    public enum BH1750Addresses
+    {
+        [System.ComponentModel.Description("Первый адрес на шине")] FirstAddress = 0x23,
+        [System.ComponentModel.Description("Второй адрес на шине")] SecondAddress = 0x5C
+    }
+
+    public enum DHTType
+    {
+        [System.ComponentModel.Description("DHT11")] DHT_1x = 0,
+        [System.ComponentModel.Description("DHT21, DHT22")] DHT_2x = 1
+    }
+
+    // разделитель дробной части
+    public enum FractDelimiterTypes
+    {
+        Dot,
+        Comma
+    }
  }

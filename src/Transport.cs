@@ -11,4 +11,9 @@ namespace CoreConfig
     /// Passes the transport that disconnected, so one handler can serve several transports.
     /// </summary>
     public delegate void TransportDisconnect(ITransport transport);
+
+    // транспорт обмена с контроллером
+    public interface ITransport
+    {
+    }
 }
