@@ -10,9 +10,10 @@ namespace CoreConfig
     /// </summary>
     public static string GetEnumDescription(Enum value)
     {
-        // A combined flags value or an undefined number has no field of that name, so fi is null
-        // and the next line throws.
+        // A combined flags value or an undefined number has no field of that name: its text is returned.
         System.Reflection.FieldInfo fi = value.GetType().GetField(value.ToString());
+        if (fi == null)
+            return value.ToString();
 
         DescriptionAttribute[] attributes = (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
  

@@ -167,7 +167,7 @@ namespace CoreConfig
                 MinMaxAttribute attribute = (MinMaxAttribute)context.PropertyDescriptor.Attributes[typeof(MinMaxAttribute)];
                 if (attribute != null)
                 {
-                    var numericUpDown = new NumericUpDown
+                    using (var numericUpDown = new NumericUpDown
                     {
                         Size = new System.Drawing.Size(60, 120),
                         Minimum = attribute.Min,
@@ -175,12 +175,14 @@ namespace CoreConfig
                         Increment = attribute.Increment,
                         DecimalPlaces = attribute.DecimalPlaces,
                         Value = attribute.PutInRange(value)
-                    };
-                    editServices.DropDownControl(numericUpDown);
-                    // Reports a change after every drop-down, even when the number was left
-                    // unchanged.
-                    context.OnComponentChanged();
-                    return System.Convert.ChangeType(numericUpDown.Value, context.PropertyDescriptor.PropertyType);
+                    })
+                    {
+                        editServices.DropDownControl(numericUpDown);
+                        // Reports a change after every drop-down, even when the number was left
+                        // unchanged.
+                        context.OnComponentChanged();
+                        return System.Convert.ChangeType(numericUpDown.Value, context.PropertyDescriptor.PropertyType);
+                    }
                 }
             }
             catch
