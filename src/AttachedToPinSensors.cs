@@ -401,12 +401,12 @@ namespace CoreConfig
         {
             // BitConverter uses the machine's byte order. On the usual little-endian Windows
             // machine, 101500 (0x00018C7C) becomes 7C 8C 01 00.
-            byte[] htmp = BitConverter.GetBytes(homeplacePressure);
+            byte[] pressureBytes = BitConverter.GetBytes(homeplacePressure);
             data[0] = (byte)i2CNumber;
             data[1] = (byte)pressureType;
-            for (int i = 0; i < htmp.Length; i++)
+            for (int i = 0; i < pressureBytes.Length; i++)
             {
-                data[2 + i] = htmp[i];
+                data[2 + i] = pressureBytes[i];
             }
         }
     } // BMP180

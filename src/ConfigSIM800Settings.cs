@@ -141,7 +141,7 @@ namespace CoreConfig
         Description("Использовать ли пин POWERKEY для инициализации SIM800?"),
         DisplayName("Управление POWERKEY")]
         [TypeConverter(typeof(YesNoConverter))]
-        public bool UseUsePowerKey
+        public bool UsePowerKey
         {
             get { return (Config.Instance.SIM800Settings.UsePowerKey == 1 ? true : false); }
             set
@@ -152,7 +152,7 @@ namespace CoreConfig
                     Config.Instance.SIM800Settings.UsePowerKey = 0;
             }
         }
-        public bool ShouldSerializeUseUsePowerKey()
+        public bool ShouldSerializeUsePowerKey()
         {
             return false;
         }

@@ -7,7 +7,7 @@ namespace CoreConfig
      public enum PressureTypes
     {
        [System.ComponentModel.Description("В мм.рт.ст.")]
-        MmHd=0,
+        MmHg=0,
         [System.ComponentModel.Description("В паскалях")]
         Pascals=1
     }
@@ -66,11 +66,7 @@ namespace CoreConfig
     public enum UARTSpeed
     {
         [System.ComponentModel.Description("9600")]Speed9600=1,
-        /// <summary>
-        /// The member name reads 1920 while its label and value stand for 19200; renaming changes
-        /// code that refers to it by name.
-        /// </summary>
-        [System.ComponentModel.Description("19200")]Speed1920=2,
+        [System.ComponentModel.Description("19200")]Speed19200=2,
         [System.ComponentModel.Description("38400")]Speed38400=4,
         [System.ComponentModel.Description("57600")]Speed57600=6,
         [System.ComponentModel.Description("115200")] Speed115200 = 12

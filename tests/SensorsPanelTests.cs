@@ -58,7 +58,7 @@ public class SensorsPanelTests
     [Fact]
     public void EditorsPackTheirBytes()
     {
-        BMP180Editor bmp180 = new BMP180Editor { I2CNumber = I2CTypes.Wire1, PressureType = PressureTypes.MmHd };
+        BMP180Editor bmp180 = new BMP180Editor { I2CNumber = I2CTypes.Wire1, PressureType = PressureTypes.MmHg };
         bmp180.FillData();
         Assert.Equal(new byte[] { 1, 0, 0x7C, 0x8C, 0x01, 0x00 }, bmp180.Data);
 
