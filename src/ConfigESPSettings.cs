@@ -18,7 +18,7 @@ namespace CoreConfig
         public UARTSpeed UARTSpeed
         {
             get { return (UARTSpeed)Config.Instance.ESPSettings.UartSpeed; }
-            set { Config.Instance.ESPSettings.UartSpeed = (byte)(int)value; }
+            set { Config.Instance.ESPSettings.UartSpeed = (byte)value; }
         }
         public bool ShouldSerializeUARTSpeed()
         {
@@ -33,7 +33,7 @@ namespace CoreConfig
         public UARTNumber UARTNum
         {
             get { return (UARTNumber)Config.Instance.ESPSettings.SerialNumber; }
-            set { Config.Instance.ESPSettings.SerialNumber = (byte)(int)value; }
+            set { Config.Instance.ESPSettings.SerialNumber = (byte)value; }
         }
         public bool ShouldSerializeUARTNum()
         {
@@ -48,7 +48,7 @@ namespace CoreConfig
         public bool ConnectToRouter
         {
             // Any byte other than 1 reads as "no", and the setter writes only 0 or 1.
-            get { return (Config.Instance.ESPSettings.ConnectToRouter == 1 ? true : false); }
+            get { return Config.Instance.ESPSettings.ConnectToRouter == 1; }
             set
             {
                 if (value == true)
@@ -127,7 +127,7 @@ namespace CoreConfig
         [TypeConverter(typeof(YesNoConverter))]
         public bool UseRebootPin
         {
-            get { return (Config.Instance.ESPSettings.UseRebootPin == 1 ? true : false); }
+            get { return Config.Instance.ESPSettings.UseRebootPin == 1; }
             set
             {
                 if (value == true)
@@ -219,7 +219,7 @@ namespace CoreConfig
             // Only the PowerOnLevel byte backs this property, so the enum values must match what
             // the firmware expects for that byte.
             get { return (PowerLevel)Config.Instance.ESPSettings.PowerOnLevel; }
-            set { Config.Instance.ESPSettings.PowerOnLevel = (byte)(int)value; }
+            set { Config.Instance.ESPSettings.PowerOnLevel = (byte)value; }
         }
         public bool ShouldSerializePowerLevel()
         {

@@ -15,7 +15,7 @@ namespace CoreConfig
         public UARTSpeed UARTSpeed
         {
             get { return (UARTSpeed)Config.Instance.RS485Settings.UartSpeed; }
-            set { Config.Instance.RS485Settings.UartSpeed = (byte)(int)value; }
+            set { Config.Instance.RS485Settings.UartSpeed = (byte)value; }
         }
         public bool ShouldSerializeUARTSpeed()
         {
@@ -30,7 +30,7 @@ namespace CoreConfig
         public UARTNumber UARTNum
         {
             get { return (UARTNumber)Config.Instance.RS485Settings.SerialNumber; }
-            set { Config.Instance.RS485Settings.SerialNumber = (byte)(int)value; }
+            set { Config.Instance.RS485Settings.SerialNumber = (byte)value; }
         }
         public bool ShouldSerializeUARTNum()
         {
@@ -67,7 +67,7 @@ namespace CoreConfig
             // No range check is made, so a stored byte with no matching TransportWorkMode member
             // is shown as its raw number.
             get { return (TransportWorkMode)Config.Instance.RS485Settings.IsMasterMode; }
-            set { Config.Instance.RS485Settings.IsMasterMode = (byte)(int)value; }
+            set { Config.Instance.RS485Settings.IsMasterMode = (byte)value; }
         }
         public bool ShouldSerializeWorkMode()
         {

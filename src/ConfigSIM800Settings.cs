@@ -23,9 +23,9 @@ namespace CoreConfig
             // The stored byte is cast to the enum without checking, so an out-of-range byte yields
             // an enum value with no named member.
             get { return (UARTSpeed)Config.Instance.SIM800Settings.UartSpeed; }
-            // The enum is cast through int to byte, so any member value above 255 would be
+            // The enum is cast to byte, so any member value above 255 would be
             // truncated silently.
-            set { Config.Instance.SIM800Settings.UartSpeed = (byte)(int)value; }
+            set { Config.Instance.SIM800Settings.UartSpeed = (byte)value; }
         }
         public bool ShouldSerializeUARTSpeed()
         {
@@ -40,7 +40,7 @@ namespace CoreConfig
         public UARTNumber UARTNum
         {
             get { return (UARTNumber)Config.Instance.SIM800Settings.SerialNumber; }
-            set { Config.Instance.SIM800Settings.SerialNumber = (byte)(int)value; }
+            set { Config.Instance.SIM800Settings.SerialNumber = (byte)value; }
         }
         public bool ShouldSerializeUARTNum()
         {
@@ -56,7 +56,7 @@ namespace CoreConfig
         {
             // Only exactly 1 reads as true; any other stored byte, for example 2, reads as false
             // and is rewritten as 0 on the next set.
-            get { return (Config.Instance.SIM800Settings.UseRebootPin == 1 ? true : false); }
+            get { return Config.Instance.SIM800Settings.UseRebootPin == 1; }
             set
             {
                 if (value == true)
@@ -94,7 +94,7 @@ namespace CoreConfig
         public PowerLevel PowerLevel
         {
             get { return (PowerLevel)Config.Instance.SIM800Settings.PowerOnLevel; }
-            set { Config.Instance.SIM800Settings.PowerOnLevel = (byte)(int)value; }
+            set { Config.Instance.SIM800Settings.PowerOnLevel = (byte)value; }
         }
         public bool ShouldSerializePowerLevel()
         {
@@ -143,7 +143,7 @@ namespace CoreConfig
         [TypeConverter(typeof(YesNoConverter))]
         public bool UsePowerKey
         {
-            get { return (Config.Instance.SIM800Settings.UsePowerKey == 1 ? true : false); }
+            get { return Config.Instance.SIM800Settings.UsePowerKey == 1; }
             set
             {
                 if (value == true)
@@ -201,7 +201,7 @@ namespace CoreConfig
         public PowerLevel PowerKeyOnLevel
         {
             get { return (PowerLevel)Config.Instance.SIM800Settings.PowerKeyOnLevel; }
-            set { Config.Instance.SIM800Settings.PowerKeyOnLevel = (byte)(int)value; }
+            set { Config.Instance.SIM800Settings.PowerKeyOnLevel = (byte)value; }
         }
         public bool ShouldSerializePowerKeyOnLevel()
         {

@@ -60,15 +60,13 @@ namespace CoreConfig
         public override object ConvertTo(ITypeDescriptorContext context,
             System.Globalization.CultureInfo culture, object value, Type destinationType)
         {
-            object result;
             try
             {
                 // String output is formatted from the property's own type; any other target
                 // converts the value directly.
-                result = destinationType == typeof(string)
+                return destinationType == typeof(string)
                     ? System.Convert.ChangeType(value, context.PropertyDescriptor.PropertyType).ToString()
                     : System.Convert.ChangeType(value, destinationType);
-                return result;
             }
             catch
             {
