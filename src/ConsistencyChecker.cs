@@ -12,19 +12,19 @@ namespace CoreConfig
         public static Boolean UARTSpeedValid(byte b)
         {
             // Only these five codes are accepted; other values, including 0, fail.
-            return ((b == 1) ||
-                    (b == 2) ||
-                    (b == 4) ||
-                    (b == 6) ||
-                    (b == 12));
+            return ((b == (byte)UARTSpeed.Speed9600) ||
+                    (b == (byte)UARTSpeed.Speed19200) ||
+                    (b == (byte)UARTSpeed.Speed38400) ||
+                    (b == (byte)UARTSpeed.Speed57600) ||
+                    (b == (byte)UARTSpeed.Speed115200));
         }
 
         // WorkMode (0, 1, 2)
         public static Boolean TransportClientsWorkModeValid(byte b)
         {
-            return ((b == 0) ||
-                    (b == 1) ||
-                    (b == 2));
+            return ((b == (byte)TransportClientsWorkMode.disabled) ||
+                    (b == (byte)TransportClientsWorkMode.throughESP) ||
+                    (b == (byte)TransportClientsWorkMode.throughSIM800));
         }
 
         /// <summary>
@@ -32,9 +32,9 @@ namespace CoreConfig
         /// </summary>
         public static Boolean LoRaFrequencyValid(byte b)
         {
-            return  (b == 1 ||
-                     b == 2 ||
-                     b == 3);
+            return  (b == (byte)LoraFrequency.MHz433 ||
+                     b == (byte)LoraFrequency.MHz866 ||
+                     b == (byte)LoraFrequency.MHz915);
         } // LoRaFrequencyValid
 
         /// <summary>
@@ -42,9 +42,7 @@ namespace CoreConfig
         /// </summary>
         public static Boolean LoRaBandwidthValid(byte b)
         {
-          byte lowest = 1;
-          byte highest = 9;
-          return (b >= lowest && b <= highest);
+          return (b >= (byte)LoraBandwidth.Hz7800 && b <= (byte)LoraBandwidth.Hz250000);
         } // LoRaBandwidthValid
 
         /// <summary>
@@ -52,14 +50,12 @@ namespace CoreConfig
         /// </summary>
         public static Boolean SignalOperandValid(byte b)
         {
-          byte MIN = 1;
-          byte MAX = 8;
-          return (b >= MIN && b <= MAX);
+          return (b >= (byte)SignalOperands.sopCompareNoData && b <= (byte)SignalOperands.sopNotEqual);
         } // SignalOperandValid
 
         public static Boolean SignalActionValid(byte b)
         {
-          return (b == 0 || b == 1);
+          return (b == (byte)SignalActions.saRaiseSignal || b == (byte)SignalActions.saResetSignal);
         } // SignalActionValid
 
 
@@ -68,9 +64,7 @@ namespace CoreConfig
         /// </summary>
         public static Boolean SensorTypeValid(byte b)
         {
-          byte MIN = 0;
-          byte MAX = 13;
-          return (b >= MIN && b <= MAX);
+          return (b >= (byte)CoreSensorType.Unknown && b <= (byte)CoreSensorType.HCSR04);
         } // SensorTypeValid
     }
 }
