@@ -269,7 +269,7 @@ namespace CoreConfig
           case CoreSensorType.BMP180:
           {
               retVal = "I2C: ";
-              if (Data[0] == 0)
+              if (Data[0] == (byte)I2CTypes.Wire)
                   retVal += "Wire";
               else
                   retVal += "Wire1";
@@ -287,7 +287,7 @@ namespace CoreConfig
           case CoreSensorType.MAX44009:
           {
               retVal = "I2C: ";
-              if (Data[0] == 0)
+              if (Data[0] == (byte)I2CTypes.Wire)
                   retVal += "Wire; ";
               else
                   retVal += "Wire1; ";
@@ -300,7 +300,7 @@ namespace CoreConfig
           case CoreSensorType.DHT:
           {
               retVal = "тип: ";
-              if (Data[0] == 0)
+              if (Data[0] == (byte)DHTType.DHT_1x)
                   retVal += "DHT1x; ";
               else
                   retVal += "DHT2x; ";
@@ -333,7 +333,7 @@ namespace CoreConfig
           case CoreSensorType.DS3231Temperature:
               {
                   retVal = "I2C: ";
-                  if (Data[0] == 0)
+                  if (Data[0] == (byte)I2CTypes.Wire)
                       retVal += "Wire";
                   else
                       retVal += "Wire1";
