@@ -23,8 +23,7 @@ namespace CoreConfig
             // The stored byte is cast to the enum without checking, so an out-of-range byte yields
             // an enum value with no named member.
             get { return (UARTSpeed)Config.Instance.SIM800Settings.UartSpeed; }
-            // The enum is cast to byte, so any member value above 255 would be
-            // truncated silently.
+            // The enum is cast to byte, so any member value above 255 would be truncated silently.
             set { Config.Instance.SIM800Settings.UartSpeed = (byte)value; }
         }
         public bool ShouldSerializeUARTSpeed()
